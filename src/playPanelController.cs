@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class playPanelController : MonoBehaviour {
+
+	public GameObject[] panels,candyMachines;
+	private int machineIndex;
+	public GameObject lifelabl;
+	// Use this for initialization
+	void Start () {
+		// Hides every panel and then shows only panels[1], so the array needs at least two
+		// entries. The label shows totallifes.
+		for (int i=0; i<panels.Length; i++) {
+			panels[i].gameObject.SetActive(false);
+		}
+		panels[1].gameObject.SetActive(true);
+		lifelabl.gameObject.transform.GetComponent<UILabel>().text = ""+GameManager.Instance.totallifes;
+	}
+
+	void onEnable(){
+
+		machineIndex = 0;
+		for (int i=0; i<panels.Length; i++) {
+			panels[i].gameObject.SetActive(false);
+		}
+		panels[1].gameObject.SetActive(true);
+		lifelabl.gameObject.transform.GetComponent<UILabel>().text = ""+GameManager.Instance.totallifes;
+	}	
+}
