@@ -8,12 +8,12 @@ public class playPanelController : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Hides every panel and then shows only panels[1], so the array needs at least two
-		// entries. The label shows totallifes.
+		// entries. The label shows totllife.
 		for (int i=0; i<panels.Length; i++) {
 			panels[i].gameObject.SetActive(false);
 		}
 		panels[1].gameObject.SetActive(true);
-		lifelabl.gameObject.transform.GetComponent<UILabel>().text = ""+GameManager.Instance.totallifes;
+		lifelabl.gameObject.transform.GetComponent<UILabel>().text = ""+GameManager.Instance.totllife;
 	}
 
 	void onEnable(){
@@ -23,6 +23,6 @@ public class playPanelController : MonoBehaviour {
 			panels[i].gameObject.SetActive(false);
 		}
 		panels[1].gameObject.SetActive(true);
-		lifelabl.gameObject.transform.GetComponent<UILabel>().text = ""+GameManager.Instance.totallifes;
+		lifelabl.gameObject.transform.GetComponent<UILabel>().text = ""+GameManager.Instance.totllife;
 	}	
 }
