@@ -19,12 +19,14 @@ public abstract class SceneTest
 	}
 
 	/// <summary>Types the commands and returns what they printed.</summary>
-	protected static string Run(params string[] commands)
+	protected static string Run(params string[] commands) => Printed(() => { foreach (var c in commands) Scene.Command(c); });
+
+	protected static string Printed(Action action)
 	{
 		var output = new StringWriter();
 		var before = Console.Out;
 		Console.SetOut(output);
-		try { foreach (var c in commands) Scene.Command(c); }
+		try { action(); }
 		finally { Console.SetOut(before); }
 		return output.ToString();
 	}
