@@ -10,4 +10,22 @@ public class MyLocalNotification:MonoBehaviour
          	EtceteraAndroid.showAlert("Witch Candy Potion","Do you really want to quit Witch Candy Potion?","Quit","No");
          }
     }
+
+    void OnEnable()
+    {
+         EtceteraAndroidManager.alertButtonClickedEvent += alertButtonClickedEvent;
+    }
+
+    void OnDisable()
+    {
+         EtceteraAndroidManager.alertButtonClickedEvent -= alertButtonClickedEvent;
+    }
+
+    void alertButtonClickedEvent(string button)
+    {
+         if(button == "Quit")
+         {
+         	Application.Quit();
+         }
+    }
 }

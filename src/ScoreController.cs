@@ -11,6 +11,20 @@ public class ScoreController : MonoBehaviour {
 		}
 	}
 
+	void OnEnable () {
+		EtceteraAndroidManager.alertButtonClickedEvent += alertButtonClickedEvent;
+	}
+
+	void OnDisable () {
+		EtceteraAndroidManager.alertButtonClickedEvent -= alertButtonClickedEvent;
+	}
+
+	void alertButtonClickedEvent (string button) {
+		if (button == "Yes") {
+			GameIDs.Instance.RatedGame = true;
+		}
+	}
+
 	void Update () {
 
 		currScore.gameObject.GetComponent<UILabel> ().text = GameManager.Instance.currScore.ToString ();

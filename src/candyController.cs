@@ -48,33 +48,33 @@ public class candyController : MonoBehaviour {
 			}
 		}
 		if (GameManager.Instance.currLevel==6) {
-			speed = 0.8f;	
+			speed = 0.9f;	
+			if (GameIDs.Instance.Speeddrese) 
+			{
+				speed = 0.8f;
+			}
+		}
+		
+		if (GameManager.Instance.currLevel==7) {
+			speed = 1.0f;	
 			if (GameIDs.Instance.Speeddrese) 
 			{
 				speed = 0.9f;
 			}
 		}
-		
-		if (GameManager.Instance.currLevel==7) {
-			speed = 0.9f;	
-			if (GameIDs.Instance.Speeddrese) 
-			{
-				speed = 1.0f;
-			}
-		}
 		if (GameManager.Instance.currLevel==8) {
-			speed = 0.9f;	
+			speed = 1.1f;	
 			if (GameIDs.Instance.Speeddrese) 
 			{
-				speed = 1.1f;
+				speed = 0.9f;
 			}
 		}
 	
 		if (GameManager.Instance.currLevel>=9) {
-			speed = 0.9f;	
+			speed = 1.2f;	
 			if (GameIDs.Instance.Speeddrese) 
 			{
-				speed = 1.2f;
+				speed = 0.9f;
 			}
 		}
 		

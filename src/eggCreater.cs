@@ -68,6 +68,7 @@ public class eggCreater : MonoBehaviour {
 			howtoply.gameObject.SetActive(true);
 			this.gameObject.SetActive(false);
 			homescreen.gameObject.SetActive(true);
+			gameOverScreen.gameObject.SetActive(true);
 		}
 
 	}

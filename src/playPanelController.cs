@@ -16,7 +16,7 @@ public class playPanelController : MonoBehaviour {
 		lifelabl.gameObject.transform.GetComponent<UILabel>().text = ""+GameManager.Instance.totllife;
 	}
 
-	void onEnable(){
+	void OnEnable(){
 
 		machineIndex = 0;
 		for (int i=0; i<panels.Length; i++) {

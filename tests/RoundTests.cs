@@ -52,11 +52,15 @@ public class RoundTests : SceneTest
 	}
 
 	[Fact]
-	public void MissedTypeThreeCandyEndsTheGame()
+	public void MissedTypeThreeCandyEndsTheGameOnTheGameOverScreen()
 	{
 		StartRound();
 		Miss(3);
 		Assert.Null(Find("game"));
+		Assert.NotNull(Find("homescreen"));
+		Assert.NotNull(Find("gameover"));
+		Run("tap gameoverhome");
+		Assert.Null(Find("gameover"));
 		Assert.NotNull(Find("homescreen"));
 	}
 
