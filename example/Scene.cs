@@ -11,6 +11,7 @@ public static class Scene
 	{
 		Host.SceneLoader = Build;
 		Build(0);
+		Host.Frame();
 	}
 
 	static GameObject Make(string name, GameObject parent = null, float x = 0, float y = 0, bool active = true)

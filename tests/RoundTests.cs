@@ -28,12 +28,7 @@ public class RoundTests : SceneTest
 	public void CaughtCandyAddsItsScoreAndTheTenthCatchOpensTheNextLevel()
 	{
 		StartRound();
-		var candy = Candies[0];
-		int score = candy.score;
-		Game.currCandies = 9;
-		MoveTo(LaneOf(candy));
-		Run("wait 4");
-		Assert.Equal(score, Game.currScore);
+		Assert.Equal(CatchTenth(), Game.currScore);
 		Assert.Equal(2, Game.currLevel);
 		Assert.True(Find("nextlevel").activeSelf);
 		Assert.Empty(Candies);

@@ -46,6 +46,16 @@ public abstract class SceneTest
 		for (int i = 0; i < 3; i++) Run(Game.currpos < lane ? "tap right" : Game.currpos > lane ? "tap left" : "show");
 	}
 
+	/// <summary>Catches the first candy as the tenth of level 1; returns its score.</summary>
+	protected static int CatchTenth()
+	{
+		var candy = Candies[0];
+		Game.currCandies = 9;
+		MoveTo(LaneOf(candy));
+		Run("wait 4");
+		return candy.score;
+	}
+
 	/// <summary>Lets the first candy land beside the basket, as the given type.</summary>
 	protected static void Miss(int type)
 	{
