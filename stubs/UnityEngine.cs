@@ -154,7 +154,6 @@ namespace UnityEngine
 		public Transform transform => gameObject.transform;
 		public AudioSource audio => GetComponent<AudioSource>();
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-		public T GetComponentInChildren<T>() where T : Component => gameObject.GetComponentInChildren<T>();
 		public T[] GetComponentsInChildren<T>() where T : Component => gameObject.GetComponentsInChildren<T>();
 
 		internal Component CloneFor(GameObject owner)

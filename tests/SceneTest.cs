@@ -43,7 +43,7 @@ public abstract class SceneTest
 
 	protected static void MoveTo(int lane)
 	{
-		for (int i = 0; i < 3; i++) Run(Game.currpos < lane ? "tap right" : Game.currpos > lane ? "tap left" : "show");
+		for (int i = 0; i < 3 && Game.currpos != lane; i++) Run(Game.currpos < lane ? "tap right" : "tap left");
 	}
 
 	/// <summary>Catches the first candy as the tenth of level 1; returns its score.</summary>
