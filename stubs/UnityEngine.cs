@@ -25,7 +25,7 @@ namespace UnityEngine
 		// Takes effect at the end of the frame.
 		public static void Destroy(Object obj)
 		{
-			Host.dying.Add(obj as GameObject ?? ((Component)obj).gameObject);
+			Host.dying.Add((GameObject)obj);
 		}
 
 		public static void DontDestroyOnLoad(Object target)
