@@ -44,7 +44,7 @@ public class candyController : MonoBehaviour {
 			speed = 0.8f;	
 			if (GameIDs.Instance.Speeddrese) 
 			{
-				speed = 0.8f;
+				speed = 0.7f;
 			}
 		}
 		if (GameManager.Instance.currLevel==6) {

@@ -13,11 +13,13 @@ public class MendTests : SceneTest
 		Assert.NotNull(Find("howtoplay"));
 	}
 
-	[Fact]
-	public void SpeedDecreaseMakesALevelSixCandyFallSlower()
+	[Theory]
+	[InlineData(5)]
+	[InlineData(6)]
+	public void SpeedDecreaseMakesACandyFallSlower(int level)
 	{
 		StartRound();
-		Game.currLevel = 6;
+		Game.currLevel = level;
 		var candy = Candies[0].transform;
 		float y = candy.position.y;
 		Run("wait 0.5");
@@ -25,7 +27,7 @@ public class MendTests : SceneTest
 		GameIDs.Instance.Speeddrese = true;
 		y = candy.position.y;
 		Run("wait 0.5");
-		Assert.True(y - candy.position.y < plain);
+		Assert.True(y - candy.position.y < plain - 0.01f);
 	}
 
 	[Fact]
