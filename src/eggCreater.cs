@@ -13,20 +13,20 @@ public class eggCreater : MonoBehaviour {
 	/// 0 means spawning is scheduled or assumed to be. 1 means it was cancelled. The toggle keeps
 	/// InvokeRepeating from stacking every frame.
 	/// </summary>
-	private int index;
+	private int spawnCancelled;
 
 	void Start () {
 		GameManager.Instance.currLevel = 1;
 	}
 	// Update is called once per frame
 	void Update () {
-		if(GameManager.Instance.lockHud&&index==0){
+		if(GameManager.Instance.lockHud&&spawnCancelled==0){
 			CancelInvoke("createCandy");
-			index=1;
+			spawnCancelled=1;
 		}
 		// Level 3 and above spawn every 1.5 s, lower levels every 2 s. The interval is fixed at
 		// resume, so a level change mid-run waits for the next lock and unlock.
-		if (!GameManager.Instance.lockHud&&index==1) {
+		if (!GameManager.Instance.lockHud&&spawnCancelled==1) {
 			if(GameManager.Instance.currLevel==3)
 			{
 				InvokeRepeating ("createCandy", 0.1f, 1.5f);
@@ -45,7 +45,7 @@ public class eggCreater : MonoBehaviour {
 			{
 				InvokeRepeating ("createCandy", 0.1f, 2f);
 				}
-			index=0;
+			spawnCancelled=0;
 		}
 
 		// Clearing gameover here makes this teardown run once per game over. Lives go back to
@@ -125,7 +125,7 @@ public class eggCreater : MonoBehaviour {
 			
 			break;
 		}
-		GameObject obj = (GameObject)(Instantiate(prefab));
+		GameObject obj = (GameObject)Instantiate(prefab);
 		obj.gameObject.GetComponent<UISprite> ().spriteName = candy;
 		obj.gameObject.GetComponent<UISprite> ().MakePixelPerfect();
 		obj.gameObject.GetComponent<candyController> ().score = scr;
